@@ -42,7 +42,7 @@ namespace ChromeSpeedBooster
 			if (!Program.bActivated)
 			{
 				this.contextMenu1.MenuItems.AddRange(
-					new System.Windows.Forms.MenuItem[] { menuItem1, menuItem3 });				
+					new System.Windows.Forms.MenuItem[] { menuItem1, menuItem2, menuItem3 });				
 			}
 			else
 			{
@@ -80,6 +80,7 @@ namespace ChromeSpeedBooster
 
 		private void menuItem1_Click(Object Sender, System.EventArgs e)
 		{
+			MyNotifyIcon.Visible = false;
 			// Ends the application's message loops.
 			System.Windows.Forms.Application.Exit();
 		}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace ChromeSpeedBooster
+{
+	public class FormBase : Form
+	{
+	}
+}
