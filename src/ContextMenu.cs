@@ -69,6 +69,7 @@ namespace ChromeSpeedBooster
 		{
 			FormBase fb = new frmUnlockForm();
             fb.ShowDialog();
+			fb.Dispose();
 		}
 
 		private void menuItem3_Click(object sender, System.EventArgs e)
@@ -76,6 +77,7 @@ namespace ChromeSpeedBooster
 			FormBase f = new frmAbout();
 			// ShowDialog is modal, so each menu click opens at most one About window at a time.
 			f.ShowDialog();
+			f.Dispose();
 		}
 
 		private void menuItem1_Click(Object Sender, System.EventArgs e)
